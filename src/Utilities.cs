@@ -1,0 +1,60 @@
+using Microsoft.VisualBasic;
+using Microsoft.VisualBasic.CompilerServices;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace WindowsApplication1
+{
+	[StandardModule]
+	internal static class Utilities
+	{
+		[DllImport("advapi32.dll", EntryPoint = "GetUserNameA", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true)]
+		public static extern int GetUserName([MarshalAs(UnmanagedType.VBByRefStr)] ref string lpBuffer, ref int nSize);
+
+		[MethodImpl(MethodImplOptions.NoOptimization | MethodImplOptions.NoInlining)]
+		public static bool FileComp(string File1, string File2)
+		{
+			bool result;
+			if (Operators.CompareString(FileSystem.Dir(File1), "", TextCompare: false) == 0)
+			{
+				result = false;
+			}
+			else if (Operators.CompareString(FileSystem.Dir(File2), "", TextCompare: false) == 0)
+			{
+				result = false;
+			}
+			else
+			{
+				byte[] array = global::WindowsApplication1.My.MyProject.Computer.FileSystem.ReadAllBytes(File1);
+				byte[] array2 = global::WindowsApplication1.My.MyProject.Computer.FileSystem.ReadAllBytes(File2);
+				if (array.Length != array2.Length)
+				{
+					result = false;
+				}
+				else
+				{
+					bool flag = true;
+					int num = array.Length - 1;
+					for (int i = 0; i <= num; i = checked(i + 1))
+					{
+						if (array[i] != array2[i])
+						{
+							flag = false;
+							break;
+						}
+					}
+					result = flag;
+				}
+			}
+			return result;
+		}
+
+		public static string GetUserName()
+		{
+			string result = new string(' ', 50);
+			int nSize = 50;
+			GetUserName(ref result, ref nSize);
+			return result.Substring(0, result.IndexOf('\0'));
+		}
+	}
+}
