@@ -25,25 +25,25 @@ namespace WindowsApplication1
 			}
 			else
 			{
-				byte[] array = global::WindowsApplication1.My.MyProject.Computer.FileSystem.ReadAllBytes(File1);
-				byte[] array2 = global::WindowsApplication1.My.MyProject.Computer.FileSystem.ReadAllBytes(File2);
-				if (array.Length != array2.Length)
+				byte[] bytes1 = global::WindowsApplication1.My.MyProject.Computer.FileSystem.ReadAllBytes(File1);
+				byte[] bytes2 = global::WindowsApplication1.My.MyProject.Computer.FileSystem.ReadAllBytes(File2);
+				if (bytes1.Length != bytes2.Length)
 				{
 					result = false;
 				}
 				else
 				{
-					bool flag = true;
-					int num = array.Length - 1;
+					bool same = true;
+					int num = bytes1.Length - 1;
 					for (int i = 0; i <= num; i = checked(i + 1))
 					{
-						if (array[i] != array2[i])
+						if (bytes1[i] != bytes2[i])
 						{
-							flag = false;
+							same = false;
 							break;
 						}
 					}
-					result = flag;
+					result = same;
 				}
 			}
 			return result;
