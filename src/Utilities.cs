@@ -34,8 +34,7 @@ namespace WindowsApplication1
 				else
 				{
 					bool same = true;
-					int num = bytes1.Length - 1;
-					for (int i = 0; i <= num; i = checked(i + 1))
+					for (int i = 0; i < bytes1.Length; i++)
 					{
 						if (bytes1[i] != bytes2[i])
 						{
