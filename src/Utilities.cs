@@ -25,8 +25,8 @@ namespace WindowsApplication1
 			}
 			else
 			{
-				byte[] bytes1 = global::WindowsApplication1.My.MyProject.Computer.FileSystem.ReadAllBytes(File1);
-				byte[] bytes2 = global::WindowsApplication1.My.MyProject.Computer.FileSystem.ReadAllBytes(File2);
+				byte[] bytes1 = My.MyProject.Computer.FileSystem.ReadAllBytes(File1);
+				byte[] bytes2 = My.MyProject.Computer.FileSystem.ReadAllBytes(File2);
 				if (bytes1.Length != bytes2.Length)
 				{
 					result = false;
